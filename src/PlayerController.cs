@@ -1,0 +1,326 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using System.Collections.Generic;
+
+
+/// <summary>
+/// Index in _player is the character id; ids 1 and up use _moveInstrument[id - 1], while id 0 has
+/// no instrument animator.
+/// </summary>
+public class PlayerController : MonoBehaviour
+{
+    [SerializeField]
+    private GameObject[] _player;
+    [SerializeField]
+    private Transform mh_trans;
+    [SerializeField]
+    private HairController _haierController;
+    [SerializeField]
+    public Animator _anim;
+    [SerializeField]
+    private GameObject[] _fon;
+    [SerializeField]
+    private Animator[] _moveInstrument;
+    [SerializeField]
+    private GameObject _instrument;
+    [SerializeField]
+    private HeadMover[] _headMover;
+    [SerializeField]
+    private GameObject[] _scroll;
+    [SerializeField]
+    private GameObject _decor;
+    [SerializeField]
+    private SaundController _saund;
+    private int _idAnim;
+    private int _id;
+    private bool _used;
+
+
+   public void StartGame()
+    {
+        MyAdsManager.Instance.ShowAd(MyAdsTypes.FullScreenAd, "intervalmainmenu");
+        MyAdsManager.Instance.ShowAd(MyAdsTypes.BannerAd, "bannergame");
+
+        // Every character is reset to identity under this transform and hidden, undoing the
+        // reparenting that Photo performs.
+        foreach (GameObject _child in _player)
+        {
+            _child.SetActive(false);
+            _child.transform.parent = transform;
+            _child.transform.localPosition = new Vector2(0f,0f);
+            _child.transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+            _child.transform.localScale = new Vector2(1f, 1f);
+            
+        }
+
+        _decor.transform.parent = transform;
+
+        _fon[0].SetActive(false);
+        _fon[1].SetActive(false);
+
+        // x=6 and x=0 are the two positions of mh_trans: the first for character selection, the
+        // second while playing.
+        mh_trans.position = new Vector3(6, mh_trans.position.y, mh_trans.position.z);
+
+
+        for (int i = 0; i < _moveInstrument.Length; i++)
+        {
+            _moveInstrument[i].enabled = false;
+        }
+
+        foreach (HeadMover _hair in _headMover)
+        {
+            _hair.enabled = true;
+        }
+        _scroll[1].SetActive(false);
+    }
+
+
+
+   /// <summary>
+   /// _idAnim = id - 1 is -1 for character 0; ScrollAnimation and MoveInstrument check for that
+   /// case before indexing _moveInstrument.
+   /// </summary>
+   public void StartPlayerGame(int id)
+    {
+        _player[id].SetActive(true);
+        _haierController.SetHairPlayer(id);
+
+        mh_trans.position = new Vector3(0,mh_trans.position.y,mh_trans.position.z);
+        if (id > 0)
+        {
+            _moveInstrument[id - 1].enabled = true;
+            _scroll[1].SetActive(true);
+        }
+        _scroll[0].SetActive(true);
+        _decor.transform.parent = transform;
+
+        _id = id;
+        _idAnim = id-1;
+
+        ScrollAnimation("ScrollLeft");
+
+    }
+
+   
+  
+    public void ScrollAnimation(string name)
+    {
+     
+        _anim.Play(name, -1, 0f);
+
+        switch (name)
+        {
+            case "ScrollLeft":
+                // Character 0 has no instrument animator, so the face scroll is played only when
+                // character 0 is inactive.
+                if (!_player[0].activeSelf)
+                {
+                    _moveInstrument[_idAnim].Play("FaseScrollLeft");
+                }
+                break;
+
+            case "ScrollRight":
+                if (!_player[0].activeSelf)
+                {
+                    _moveInstrument[_idAnim].Play("FaseScrollRight");
+                }
+                break;
+
+        }
+    }
+
+    public void MoveInstrument(string name)
+    {
+        if(_id != 0)
+        {
+            _moveInstrument[_idAnim].Play(name);
+        }
+    }
+
+    public void DoneAnimation()
+    {
+        _used = false;
+    }
+
+ /// <summary>
+ /// Turns off head tracking, hides the scrolls, and reparents the character onto a backdrop. Ids 0,
+ /// 1, 4, 5 use _fon[1]; ids 2 and 3 use _fon[0].
+ /// </summary>
+ public void Photo()
+    {
+        foreach (HeadMover _hair in _headMover)
+        {
+            _hair.enabled = false;
+        }
+
+        MoveInstrument("Photo");
+
+        // The decor is moved under the character so it moves with it onto the backdrop; StartGame
+        // and StartPlayerGame move it back.
+        _decor.transform.parent = _player[_id].transform;
+        _scroll[0].SetActive(false);
+        _scroll[1].SetActive(false);
+
+        StartCoroutine("PhotoDone");
+       
+        switch (_id)
+        {
+
+            case 0:
+                        _fon[1].SetActive(true);
+                        _player[_id].transform.parent = _fon[1].transform;
+                        _instrument.SetActive(false);
+                        // For id 0 the backdrop index is random, so the animated _fon can differ
+                        // from the activated _fon[1] that the character is parented to.
+                        int _ut = Random.Range(0, 2);
+                        _fon[_ut].GetComponent<Animator>().Play("Photo_1");
+
+                        // Each backdrop puts the character at local (0, -2.3) with identity
+                        // rotation and unit scale.
+                        _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                        _player[_id].transform.localScale = new Vector2(1f, 1f);
+                        _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+
+                break;
+
+
+            case 1:
+                _fon[1].SetActive(true);
+                _player[_id].transform.parent = _fon[1].transform;
+                _instrument.SetActive(false);
+                int _yt = Random.Range(0, 2);
+                if (_yt == 0)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo");
+                }
+                else if (_yt == 1)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo_1");
+                }
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                _player[_id].transform.localScale = new Vector2(1f, 1f);
+                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                break;
+
+
+            case 2:
+                _fon[0].SetActive(true);
+                _player[_id].transform.parent = _fon[0].transform; 
+                _instrument.SetActive(false);
+                int _u = Random.Range(0, 2);
+
+                if (_u == 0)
+                {
+                    _fon[0].GetComponent<Animator>().Play("Photo");
+
+                }else if(_u == 1)
+                {
+                    _fon[0].GetComponent<Animator>().Play("Photo_1");
+                }
+
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                _player[_id].transform.localScale = new Vector2(1f, 1f);
+                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                break;
+
+
+            case 3:
+                _fon[0].SetActive(true);
+                _player[_id].transform.parent = _fon[0].transform;
+                _instrument.SetActive(false);
+
+                int _t = Random.Range(0, 2);
+
+                if (_t == 0)
+                {
+                    _fon[0].GetComponent<Animator>().Play("Photo");
+                }
+                else if (_t == 1)
+                {
+                    _fon[0].GetComponent<Animator>().Play("Photo_1");
+                }
+
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                _player[_id].transform.localScale = new Vector2(1f, 1f);
+                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                break;
+
+
+            case 4:
+
+                _fon[1].SetActive(true);
+                _player[_id].transform.parent = _fon[1].transform;
+                _instrument.SetActive(false);
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+
+                int _i = Random.Range(0, 2);
+
+                if (_i == 0)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo");
+
+                }
+                else if (_i == 1)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo_1");
+                }
+
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                _player[_id].transform.localScale = new Vector2(1f, 1f);
+                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                break;
+
+
+            case 5:
+                _fon[1].SetActive(true);
+                _player[_id].transform.parent = _fon[1].transform;
+                _instrument.SetActive(false);
+
+                int _p = Random.Range(0, 2);
+
+                if (_p == 0)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo");
+
+                }
+                else if (_p == 1)
+                {
+                    _fon[1].GetComponent<Animator>().Play("Photo_1");
+                }
+
+                _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
+                _player[_id].transform.localScale = new Vector2(1f, 1f);
+                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                break;
+
+        }
+
+
+
+    }
+
+
+
+    IEnumerator PhotoDone()
+    {
+        // The photo sound plays 0.6 s after Photo starts.
+        yield return new WaitForSeconds(0.6f);
+        _saund.PhotoDone();
+    }
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+}
