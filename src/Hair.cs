@@ -275,9 +275,6 @@ public class Hair : MonoBehaviour {
                 comboEnd = true;
                 _towel = false;
             }
-            // _towel ends up false after this block whether or not the length got within 0.02 of
-            // leng.
-            _towel = false;
         }
         //расчесывать
         if (combo && comboEnd) {

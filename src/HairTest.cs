@@ -22,6 +22,9 @@ public class HairTest : MonoBehaviour
 
     public void StartGame()
     {
+        // Each character lays the hair out afresh.
+        _keyLines = 0;
+        _dictionaryLines.Clear();
         // Lines are split on "\n" only, so a "\r" from Windows line endings stays as the last
         // character of each line; the inner loop skips that last character.
         _lines = hairInfo.text.Split(_stringSeparators, System.StringSplitOptions.RemoveEmptyEntries);//Массив данных строк отдельно
@@ -57,8 +60,6 @@ public class HairTest : MonoBehaviour
             
             }
 
-            // _keyLines is never reset, so calling StartGame twice throws on a duplicate
-            // dictionary key.
             _dictionaryLines.Add(_keyLines, _dictionary);
             _keyLines++;
         }

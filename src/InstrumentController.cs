@@ -67,6 +67,44 @@ public class InstrumentController : MonoBehaviour
         // resetting it here starts reuse from the first foam object.
         countInputBuble = 0;
     }
+
+    /// <summary>
+    /// Draws the held tool at the pointer and returns the hair strand under it, or null.
+    /// </summary>
+    private Hair ToolOnHair(GameObject tool)
+    {
+        worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        tool.transform.position = worldPoint;
+        RaycastHit2D hit = Physics2D.Raycast(worldPoint, Vector2.zero);
+        if (hit.collider != null && hit.collider.CompareTag("Hair"))
+        {
+            return hit.collider.GetComponent<Hair>();
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Ends the comb or the towel on every strand, and gives each combed strand its starting draw
+    /// order back.
+    /// </summary>
+    private void EndHairWork(bool towel)
+    {
+        foreach (var hair in _hairClass)
+        {
+            if (towel)
+            {
+                hair.EntTowel();
+            }
+            else
+            {
+                hair.EndCombo();
+            }
+            if (hair.comboLayer)
+            {
+                hair.ChangeLayer(hair._comboLayer);
+            }
+        }
+    }
    
     private void Update()
     {
@@ -226,6 +264,10 @@ public class InstrumentController : MonoBehaviour
                                     }
                                 }
                             }
+                            foreach (var item in _hairClass)
+                            {
+                                item.SetShower();
+                            }
                         }
                         
                         
@@ -263,9 +305,15 @@ public class InstrumentController : MonoBehaviour
                         // The towel stays visible after release; only choosing another tool hides
                         // it.
                         _towel.SetActive(true);
+                        ToolOnHair(_towel)?.SetComb();
+                        if (worldPoint.y > -2)
+                        {
+                            AnimatorControllerOnOff(2);
+                        }
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
+                        EndHairWork(true);
                         if (Camera.main.ScreenToWorldPoint(Input.mousePosition).y > -2f)
                         {
                             AnimatorControllerOnOff(0);
@@ -321,6 +369,10 @@ public class InstrumentController : MonoBehaviour
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
+                        foreach (var item in _hairClass)
+                        {
+                            item.LauerValue(1);
+                        }
                         if (Camera.main.ScreenToWorldPoint(Input.mousePosition).y > -2f)
                         {
                             AnimatorControllerOnOff(0);
@@ -359,9 +411,11 @@ public class InstrumentController : MonoBehaviour
                         // held; the object is never hidden on release, only by selecting another
                         // tool.
                         _comb.SetActive(true);                                               
+                        ToolOnHair(_comb)?.SetComb(worldPoint);
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
+                        EndHairWork(false);
                         if (Camera.main.ScreenToWorldPoint(Input.mousePosition).y > -2f)
                         {
                             AnimatorControllerOnOff(0);                          
@@ -389,6 +443,7 @@ public class InstrumentController : MonoBehaviour
                         // Scissors are shown on the press frame only (GetMouseButtonDown), unlike
                         // the other tools that react while the button is held.
                         _scisors.SetActive(true);
+                        ToolOnHair(_scisors)?.SetScisors();
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
@@ -421,6 +476,11 @@ public class InstrumentController : MonoBehaviour
                         _hairGrow.SetActive(true);
                         worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                         _hairGrow.transform.position = worldPoint;
+                        ToolOnHair(_hairGrow)?.SetHairGrow();
+                        if (worldPoint.y > -2)
+                        {
+                            _saund.WorkInstrument(6);
+                        }
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
@@ -451,6 +511,7 @@ public class InstrumentController : MonoBehaviour
                     if (Input.GetMouseButton(0))
                     {
                         _shaver.SetActive(true);                       
+                        ToolOnHair(_shaver)?.SetPhoto();
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
@@ -480,6 +541,7 @@ public class InstrumentController : MonoBehaviour
                     if (Input.GetMouseButton(0))
                     {
                         _curlet[0].SetActive(true);
+                        ToolOnHair(_curlet[0])?.SetCurlet(idInstrument - 8);
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
@@ -507,6 +569,7 @@ public class InstrumentController : MonoBehaviour
                     if (Input.GetMouseButton(0))
                     {
                         _curlet[1].SetActive(true);                       
+                        ToolOnHair(_curlet[1])?.SetCurlet(idInstrument - 8);
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
@@ -534,6 +597,7 @@ public class InstrumentController : MonoBehaviour
                     if (Input.GetMouseButton(0))
                     {
                         _curlet[2].SetActive(true);
+                        ToolOnHair(_curlet[2])?.SetCurlet(idInstrument - 8);
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {

@@ -94,6 +94,7 @@ public class PlayerController : MonoBehaviour
             _scroll[1].SetActive(true);
         }
         _scroll[0].SetActive(true);
+        _instrument.SetActive(true);
         _decor.transform.parent = transform;
 
         _id = id;
@@ -172,10 +173,7 @@ public class PlayerController : MonoBehaviour
                         _fon[1].SetActive(true);
                         _player[_id].transform.parent = _fon[1].transform;
                         _instrument.SetActive(false);
-                        // For id 0 the backdrop index is random, so the animated _fon can differ
-                        // from the activated _fon[1] that the character is parented to.
-                        int _ut = Random.Range(0, 2);
-                        _fon[_ut].GetComponent<Animator>().Play("Photo_1");
+                        _fon[1].GetComponent<Animator>().Play("Photo_1");
 
                         // Each backdrop puts the character at local (0, -2.3) with identity
                         // rotation and unit scale.
