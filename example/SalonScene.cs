@@ -8,7 +8,7 @@ using UnityEngine;
 
 public static class SalonScene
 {
-    public const int StrandCount = 8;
+    private const int StrandCount = 8;
     // The strands' draw orders as the scene holds them; hairInfo.txt lays them out with the same.
     private static readonly int[] StrandLayers = { -3, 21, 22, 23, 23, 22, 21, -3 };
     private static readonly string[] ToolNames =

@@ -137,7 +137,7 @@ namespace UnityEngine
 
         public static IReadOnlyList<GameObject> Objects { get { return objects; } }
 
-        public static IEnumerable<MonoBehaviour> Live()
+        private static IEnumerable<MonoBehaviour> Live()
         {
             foreach (GameObject gameObject in objects.ToArray())
             {
