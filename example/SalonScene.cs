@@ -115,7 +115,7 @@ public static class SalonScene
         Set(menu, "m_butRigth_Foto", Hidden(MakeButton("butFoto", "Photo", menu.transform, 2f, 4f)).transform);
         Set(menu, "m_butScreenFoto", Hidden(MakeButton("btCamera", "btCamera", menu.transform, 0f, -8f)).transform);
         for (int i = 0; i < 4; i++)
-            Set(menu, "mac_show_" + i, AnimationCurve.Linear(0f, 0f, 1f, 1f));
+            Set(menu, "mac_show_" + i, AnimationCurve.Linear(0f, 1f, 1f, 0f));
         MakeButton("butPlay", "Play", null, 0f, -1f).AddComponent<ButtonMove>();
         MakeButton("butInfo", "Info", null, 0f, -2.5f);
 

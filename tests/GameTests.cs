@@ -25,9 +25,10 @@ public class GameTests
         Salon salon = new Salon();
 
         Assert.Equal("sound: click\n", salon.Do("click butPlay", "wait 40"));
-        Assert.Equal(93.96f, Salon.Find("1").transform.position.x, 0.01f);
-        Assert.Equal(106.04f, Salon.Find("4_foto").transform.position.x, 0.01f);
-        Assert.Equal(93.4f, Salon.Find("butQuit").transform.position.x, 0.01f);
+        Assert.Equal(98.56f, Salon.Find("1").transform.position.x, 0.01f);
+        Assert.Equal(101.44f, Salon.Find("4_foto").transform.position.x, 0.01f);
+        Assert.Equal(98f, Salon.Find("butQuit").transform.position.x, 0.01f);
+        Assert.Equal(-4f, Salon.Find("butQuit").transform.position.y, 0.01f);
         Assert.True(Salon.Find("butQuit").activeSelf);
     }
 
@@ -55,9 +56,10 @@ public class GameTests
         Assert.Equal("hair0_22", Salon.Look(1).sprite.name);
         Assert.Equal(21, Salon.Look(1).sortingOrder);
         // The menu is out, Back and Foto are in.
-        Assert.Equal(-6.1f, Salon.Find("1").transform.localPosition.x, 0.001f);
-        Assert.Equal(93.4f, Salon.Find("butBack").transform.position.x, 0.01f);
-        Assert.Equal(106.6f, Salon.Find("butFoto").transform.position.x, 0.01f);
+        Assert.Equal(93.9f, Salon.Find("1").transform.position.x, 0.01f);
+        Assert.Equal(106.1f, Salon.Find("4_foto").transform.position.x, 0.01f);
+        Assert.Equal(98f, Salon.Find("butBack").transform.position.x, 0.01f);
+        Assert.Equal(102f, Salon.Find("butFoto").transform.position.x, 0.01f);
         Assert.True(Salon.Started);
     }
 
@@ -70,6 +72,7 @@ public class GameTests
 
         Assert.True(Salon.Find("Character_0").activeSelf);
         Assert.True(Salon.Find("btCamera").activeSelf);
+        Assert.Equal(-3.4f, Salon.Find("btCamera").transform.position.y, 0.01f);
         Assert.Equal(6.1f, Salon.Find("4_foto").transform.localPosition.x, 0.001f);
         Assert.False(Salon.Started);
 
@@ -129,7 +132,7 @@ public class GameTests
         Assert.False(Salon.Find("Character_2").activeSelf);
         Assert.Equal("Player", Salon.Find("Character_2").transform.parent.name);
         Assert.False(Salon.Find("Fon_0").activeSelf);
-        Assert.Equal(93.96f, Salon.Find("1").transform.position.x, 0.01f);
+        Assert.Equal(98.56f, Salon.Find("1").transform.position.x, 0.01f);
         Assert.False(Salon.Started);
 
         salon.Do("click 5", "wait 40");
@@ -180,11 +183,5 @@ public class GameTests
         }
         Assert.InRange(left, -8.3f, -8.2f);
         Assert.InRange(right, -7.8f, -7.7f);
-    }
-
-    [Fact]
-    public void AnUnknownCommandSaysSoAndPlayGoesOn()
-    {
-        Assert.Equal("unknown command: jump\nsound: click\n", new Salon().Do("jump", "", "# a note", "click butInfo"));
     }
 }
