@@ -269,7 +269,7 @@ public class Hair : MonoBehaviour {
             // Eases the Y scale back toward leng at 20 × deltaTime per frame, so at 60 fps each
             // step covers about a third of the remaining gap.
             _hair.transform.localScale = Vector2.Lerp(_hair.transform.localScale, new Vector2(_hair.transform.localScale.x, leng), 20 * Time.deltaTime);
-            if (_hair.transform.localScale.y > (leng - 0.02f)) {
+            if (_hair.transform.localScale.y > (leng - 0.02f) && _hair.transform.localScale.y < (leng + 0.02f)) {
                 // Once the length is within 0.02 of leng, comboEnd is set. This stops this block
                 // and leaves the towel-drag block idle, because _towel is cleared as well.
                 comboEnd = true;

@@ -47,6 +47,10 @@ public class HeadMover : MonoBehaviour
                 _eyes.transform.localPosition = new Vector2(x, y);
             }
         }
+        else
+        {
+            activ = false;
+        }
         if (Input.GetMouseButtonUp(0))
         {
             activ = false;

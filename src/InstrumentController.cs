@@ -244,10 +244,9 @@ public class InstrumentController : MonoBehaviour
                                     _timeInput = 0f;
                                 }
                             }                          
-                            // Wrapping at Count-1 means the last entry of _showerAll is never
-                            // used: with 4 entries the index cycles 0,1,2 then back to 0. At least
-                            // two entries are needed or index 0 repeats alone.
-                            if (countInputShover >= _showerAll.Count-1)
+                            // The index wraps after the last entry, so every drop object is used
+                            // in turn.
+                            if (countInputShover >= _showerAll.Count)
                             {
                                 countInputShover = 0;
                             }

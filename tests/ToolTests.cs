@@ -76,6 +76,12 @@ public class ToolTests
         salon.Do("up 0.15 2.9", "wait 10");
         Assert.InRange(Salon.Look(4).transform.localScale.y, 0.98f, 1f);
         Assert.Equal(23, Salon.Look(4).sortingOrder);
+
+        // Pulled longer than its length, the strand eases back down as well.
+        salon.Do("hold 0.15 2.9 3", "hold 0.15 3.55 3");
+        Assert.Equal(1.8f / 2f + 0.2f, Salon.Look(4).transform.localScale.y, 0.001f);
+        salon.Do("up 0.15 3.55", "wait 10");
+        Assert.InRange(Salon.Look(4).transform.localScale.y, 1f, 1.02f);
     }
 
     [Fact]
