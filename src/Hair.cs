@@ -206,9 +206,8 @@ public class Hair : MonoBehaviour {
     }
 
     //полотенце
-    public void SetComb() {
-        // This overload takes no point and starts the towel drag, which follows the live pointer
-        // in Update.
+    public void SetTowel() {
+        // The towel takes no point: the drag follows the live pointer in Update.
         _towel = true;
         comboEnd = true;
         comboLayer = true;
@@ -384,7 +383,7 @@ public class Hair : MonoBehaviour {
     /// Unlike SetScisors, this leaves comboEnd untouched, so a comb or towel in progress keeps
     /// stretching the strand.
     /// </summary>
-    public void SetPhoto() {
+    public void SetShaver() {
         if (_hair.transform.localScale.y > 0.65f) {
             // This cuts ten times harder per call than SetScisors: 0.2 from the length and 0.1
             // from the offset. From a length of 1.0 the floor is reached after two calls: 1.0,

@@ -304,7 +304,7 @@ public class InstrumentController : MonoBehaviour
                         // The towel stays visible after release; only choosing another tool hides
                         // it.
                         _towel.SetActive(true);
-                        ToolOnHair(_towel)?.SetComb();
+                        ToolOnHair(_towel)?.SetTowel();
                         if (worldPoint.y > -2)
                         {
                             AnimatorControllerOnOff(2);
@@ -510,7 +510,7 @@ public class InstrumentController : MonoBehaviour
                     if (Input.GetMouseButton(0))
                     {
                         _shaver.SetActive(true);                       
-                        ToolOnHair(_shaver)?.SetPhoto();
+                        ToolOnHair(_shaver)?.SetShaver();
                     }
                     else if (Input.GetMouseButtonUp(0))
                     {
