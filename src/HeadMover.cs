@@ -30,10 +30,9 @@ public class HeadMover : MonoBehaviour
             activ = true;
             Vector3 offset = _pos - transform.position;
             offset.Normalize();
-            // atan2(x, -y) is 0 when the pointer is straight below the head; the result in radians
-            // is scaled by 1.4323945 (about 1/40 of 57.3 deg), so a pointer level to the side
-            // (pi/2) gives about 2.25 degrees.
-            float z = Mathf.Atan2(offset.x, -offset.y) * 1.4323945f;
+            // atan2(x, -y) is 0 when the pointer is straight below the head; the turn is a
+            // fortieth of that angle, so a pointer level to the side gives 2.25 degrees.
+            float z = Mathf.Atan2(offset.x, -offset.y) * (Mathf.Rad2Deg / 40f);
             // Lerp by 5*deltaTime eases toward the target rather than snapping; at 60 fps each
             // frame covers about 8% of the remaining angle.
             transform.localRotation = Quaternion.Lerp(transform.localRotation, Quaternion.AngleAxis(z, Vector3.forward), 5f * Time.deltaTime);

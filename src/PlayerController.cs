@@ -49,7 +49,7 @@ public class PlayerController : MonoBehaviour
             _child.SetActive(false);
             _child.transform.parent = transform;
             _child.transform.localPosition = new Vector2(0f,0f);
-            _child.transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+            _child.transform.localRotation = Quaternion.identity;
             _child.transform.localScale = new Vector2(1f, 1f);
             
         }
@@ -69,9 +69,9 @@ public class PlayerController : MonoBehaviour
             _moveInstrument[i].enabled = false;
         }
 
-        foreach (HeadMover _hair in _headMover)
+        foreach (HeadMover _head in _headMover)
         {
-            _hair.enabled = true;
+            _head.enabled = true;
         }
         _scroll[1].SetActive(false);
     }
@@ -151,9 +151,9 @@ public class PlayerController : MonoBehaviour
  /// </summary>
  public void Photo()
     {
-        foreach (HeadMover _hair in _headMover)
+        foreach (HeadMover _head in _headMover)
         {
-            _hair.enabled = false;
+            _head.enabled = false;
         }
 
         MoveInstrument("Photo");
@@ -179,7 +179,7 @@ public class PlayerController : MonoBehaviour
                         // rotation and unit scale.
                         _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                         _player[_id].transform.localScale = new Vector2(1f, 1f);
-                        _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                        _player[_id].transform.localRotation = Quaternion.identity;
 
                 break;
 
@@ -199,7 +199,7 @@ public class PlayerController : MonoBehaviour
                 }
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                 _player[_id].transform.localScale = new Vector2(1f, 1f);
-                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                _player[_id].transform.localRotation = Quaternion.identity;
                 break;
 
 
@@ -220,7 +220,7 @@ public class PlayerController : MonoBehaviour
 
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                 _player[_id].transform.localScale = new Vector2(1f, 1f);
-                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                _player[_id].transform.localRotation = Quaternion.identity;
                 break;
 
 
@@ -242,7 +242,7 @@ public class PlayerController : MonoBehaviour
 
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                 _player[_id].transform.localScale = new Vector2(1f, 1f);
-                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                _player[_id].transform.localRotation = Quaternion.identity;
                 break;
 
 
@@ -267,7 +267,7 @@ public class PlayerController : MonoBehaviour
 
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                 _player[_id].transform.localScale = new Vector2(1f, 1f);
-                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                _player[_id].transform.localRotation = Quaternion.identity;
                 break;
 
 
@@ -290,7 +290,7 @@ public class PlayerController : MonoBehaviour
 
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
                 _player[_id].transform.localScale = new Vector2(1f, 1f);
-                _player[_id].transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
+                _player[_id].transform.localRotation = Quaternion.identity;
                 break;
 
         }
