@@ -182,10 +182,9 @@ public class Hair : MonoBehaviour {
         _timeCount -= Time.deltaTime;
         if (_timeCount < 0) {
             _timeCount = 0.05f;
-            // Mirrors the strand on X by flipping the sign of _xScale: 0.8 - (0.8 + 0.8) = -0.8,
-            // and the next flip gives 0.8 again. With the 0.05 s reset this makes the strand
-            // flutter while the dryer stays on it.
-            _xScale -= _xScale + _xScale;
+            // Mirrors the strand on X. With the 0.05 s reset this makes the strand flutter while
+            // the dryer stays on it.
+            _xScale = -_xScale;
         }
         _hair.transform.localScale = new Vector2(_xScale, leng);
 
@@ -342,7 +341,7 @@ public class Hair : MonoBehaviour {
             } else if (layer < 0) {
                 // Negative layers sink further by the distance, but layer itself is kept, so each
                 // call starts again from the same base.
-                _sprietRendereHair.sortingOrder = (layer) - (int)distsnse;
+                _sprietRendereHair.sortingOrder = layer - (int)distsnse;
             } else if (layer == 0) {
                 // A zero layer is moved to 1 without touching sortingOrder. The next call with 0
                 // then takes the positive branch.

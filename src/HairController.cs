@@ -13,7 +13,7 @@ public class HairController : MonoBehaviour {
         for(int i = 0;i < _hair.Length; i++) {
             // SetHaire resets each strand from its own stored start scale; the passed Y scale is
             // not read.
-            _hair[i].SetHaire(idPlayer, _hair[i].GetComponent<Transform>().localScale.y);
+            _hair[i].SetHaire(idPlayer, _hair[i].transform.localScale.y);
         }
     }
 }

@@ -50,8 +50,7 @@ public class HairTest : MonoBehaviour
                 }
                 else
                 {
-                    string _s = new string(_collection.ToArray());
-                    _dictionary.Add(_s);
+                    _dictionary.Add(new string(_collection.ToArray()));
                    _collection.Clear();
                 }
                

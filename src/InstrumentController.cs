@@ -942,7 +942,7 @@ public class InstrumentController : MonoBehaviour
                 }
                 // The timer only advances on frames where this case is called, so the 2 s counts
                 // held time above the threshold, not real time.
-                _timeAnimation += 1f * Time.deltaTime;
+                _timeAnimation += Time.deltaTime;
                 if (_timeAnimation > 2f)
                 {
                     _timeAnimation = 0f;
@@ -988,7 +988,7 @@ public class InstrumentController : MonoBehaviour
                     }
                 }
                 // Same 2 s lock as case 1, but with its own sound counter _playSaund_1.
-                _timeAnimation += 1f* Time.deltaTime;
+                _timeAnimation += Time.deltaTime;
                 if (_timeAnimation > 2f)
                 {
                     _timeAnimation = 0f;
