@@ -188,12 +188,12 @@ public class PlayerController : MonoBehaviour
                 _fon[1].SetActive(true);
                 _player[_id].transform.parent = _fon[1].transform;
                 _instrument.SetActive(false);
-                int _yt = Random.Range(0, 2);
-                if (_yt == 0)
+                int _photo1 = Random.Range(0, 2);
+                if (_photo1 == 0)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo");
                 }
-                else if (_yt == 1)
+                else if (_photo1 == 1)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo_1");
                 }
@@ -207,13 +207,13 @@ public class PlayerController : MonoBehaviour
                 _fon[0].SetActive(true);
                 _player[_id].transform.parent = _fon[0].transform; 
                 _instrument.SetActive(false);
-                int _u = Random.Range(0, 2);
+                int _photo2 = Random.Range(0, 2);
 
-                if (_u == 0)
+                if (_photo2 == 0)
                 {
                     _fon[0].GetComponent<Animator>().Play("Photo");
 
-                }else if(_u == 1)
+                }else if(_photo2 == 1)
                 {
                     _fon[0].GetComponent<Animator>().Play("Photo_1");
                 }
@@ -229,13 +229,13 @@ public class PlayerController : MonoBehaviour
                 _player[_id].transform.parent = _fon[0].transform;
                 _instrument.SetActive(false);
 
-                int _t = Random.Range(0, 2);
+                int _photo3 = Random.Range(0, 2);
 
-                if (_t == 0)
+                if (_photo3 == 0)
                 {
                     _fon[0].GetComponent<Animator>().Play("Photo");
                 }
-                else if (_t == 1)
+                else if (_photo3 == 1)
                 {
                     _fon[0].GetComponent<Animator>().Play("Photo_1");
                 }
@@ -253,14 +253,14 @@ public class PlayerController : MonoBehaviour
                 _instrument.SetActive(false);
                 _player[_id].transform.localPosition = new Vector2(0f, -2.3f);
 
-                int _i = Random.Range(0, 2);
+                int _photo4 = Random.Range(0, 2);
 
-                if (_i == 0)
+                if (_photo4 == 0)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo");
 
                 }
-                else if (_i == 1)
+                else if (_photo4 == 1)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo_1");
                 }
@@ -276,14 +276,14 @@ public class PlayerController : MonoBehaviour
                 _player[_id].transform.parent = _fon[1].transform;
                 _instrument.SetActive(false);
 
-                int _p = Random.Range(0, 2);
+                int _photo5 = Random.Range(0, 2);
 
-                if (_p == 0)
+                if (_photo5 == 0)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo");
 
                 }
-                else if (_p == 1)
+                else if (_photo5 == 1)
                 {
                     _fon[1].GetComponent<Animator>().Play("Photo_1");
                 }
